@@ -18,7 +18,7 @@ namespace RENSAREN.IO.DataBag
                 i=-1;
             } else
             {
-                i = manager[(int)(manager.Position-1)];
+                i = manager[(int)manager.Position];
             }
             return i;
         }
