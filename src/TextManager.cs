@@ -6,18 +6,9 @@ namespace RENSAREN.IO.DataBag
     {
         private StringBuilder text = new StringBuilder();
         public long Position { get; private set; }
-        public long Available
-        {
-            get { return text.Length - Position; }
-        }
-        public char this[int index]
-        {
-            get { return text[index]; }
-        }
-        public Encoding Encoding
-        {
-            get { return Encoding.Unicode; }
-        }
+        public long Available { get { return text.Length - Position; } }
+        public char this[int index] { get { return text[index]; } }
+        public Encoding Encoding { get { return Encoding.Unicode; } }
         public char Get()
         {
             return text[(int)Position++];
