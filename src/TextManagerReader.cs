@@ -34,15 +34,13 @@ namespace RENSAREN.IO.DataBag
         public override int Read(char[] buffer, int offset, int count)
         {
             int result = count;
-            long availablec=count;
             if (count>manager.Available)
             {
-                availablec=manager.Available;
-                result = (int)availablec;
+                result = (int)manager.Available;
             }
-            if (availablec > 0)
+            if (result > 0)
             {
-                manager.Get(buffer, offset, (int)availablec);
+                manager.Get(buffer, offset, result);
             }
             return result;
         }
